@@ -116,7 +116,7 @@ namespace WelteVan
             {
                 foreach (String file in files)
                 {
-                    if (ftp.UploadFile(file, uploadPathAbsolute + uploadPath + "/" + Path.GetFileName(file)))
+                    if (ftp.UploadFile(file, uploadPathAbsolute + uploadPath + "/" + Path.GetFileName(file)) == FtpStatus.Success)
                     {
                         progressBar1.Value = progressBar1.Value + progressBarIncrement;
                         createdFiles++;

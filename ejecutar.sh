@@ -1,0 +1,13 @@
+#!/bin/bash
+# Arranca WelteVan con mono (bajo xvfb-run si no hay pantalla); "bash ejecutar.sh pruebas" pasa las pruebas.
+set -e
+cd "$(dirname "$0")"
+paquetes="mono-devel libmono-system-windows-forms4.0-cil libgdiplus xvfb xauth python3-pyftpdlib gcc"
+dpkg -s $paquetes > /dev/null 2>&1 || { apt-get update && DEBIAN_FRONTEND=noninteractive apt-get install -y --no-install-recommends $paquetes; }
+bash stubs/servidor_ftp.sh
+if [ "$1" = "pruebas" ]; then
+    exec xvfb-run -a dotnet test tests/WelteVan.Tests.csproj
+fi
+dotnet build WelteVan.csproj -nologo -v q
+if [ -n "$DISPLAY" ]; then exec mono bin/Debug/net48/WelteVan.exe; fi
+exec xvfb-run -a mono bin/Debug/net48/WelteVan.exe
