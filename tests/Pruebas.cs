@@ -62,12 +62,11 @@ namespace WelteVan.Tests
                 dialogo => ((Button)dialogo.AcceptButton).PerformClick());
         }
 
-        static string Fichero(string carpeta, params string[] partes)
+        static void Fichero(string carpeta, params string[] partes)
         {
             var ruta                            = Path.Combine(carpeta, Path.Combine(partes));
             Directory.CreateDirectory(Path.GetDirectoryName(ruta));
             File.WriteAllText(ruta, "x");
-            return ruta;
         }
 
         [Fact]
