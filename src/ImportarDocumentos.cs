@@ -5,6 +5,7 @@ using System.Net;
 using System.Windows.Forms;
 using FluentFTP;
 using System.IO;
+using System.Configuration;
 
 namespace WelteVan
 {
@@ -19,7 +20,7 @@ namespace WelteVan
         public int createdDirectory;
         public int progressBarIncrement;
 
-        private FtpClient ftp                   = new FtpClient("files.example", 21, new NetworkCredential("ftpuser", "FTP_PASSWORD_PLACEHOLDER"));
+        private FtpClient ftp                   = new FtpClient("files.example", 21, new NetworkCredential(ConfigurationManager.AppSettings["ftp_usuario"], ConfigurationManager.AppSettings["ftp_password"]));
 
         public ImportarDocumentos()
         {
@@ -71,14 +72,20 @@ namespace WelteVan
             ftp.ReadTimeout = 60000;
 
             ftp.Connect();
-            ftp.CreateDirectory(uploadPathAbsolute);
-            recursiveDirectory(Path, uploadPath);
+            try
+            {
+                ftp.CreateDirectory(uploadPathAbsolute);
+                recursiveDirectory(Path, uploadPath);
+            }
+            finally
+            {
+                ftp.Disconnect();
+            }
             progressBar1.Value                  = 100;
             label_created.Text                  = "Creados " + createdDirectory + " directorios y " + createdFiles + " ficheros. (jpg,jpeg,png,pdf)";
             pictureBox2.Visible                 = true;
             button_sincronizar.Enabled          = true;
             button_sincronizar.Focus();
-            ftp.Disconnect();
         }
         private void counterFilesDirectory(string windowsPath)
         {
@@ -118,7 +125,7 @@ namespace WelteVan
                 {
                     if (ftp.UploadFile(file, uploadPathAbsolute + uploadPath + "/" + Path.GetFileName(file)) == FtpStatus.Success)
                     {
-                        progressBar1.Value = progressBar1.Value + progressBarIncrement;
+                        progressBar1.Value = (createdFiles + 1) * 100 / counterFiles;
                         createdFiles++;
                     }
                 }
@@ -128,7 +135,12 @@ namespace WelteVan
             {
                 ftp.CreateDirectory(uploadPathAbsolute + uploadPath + "/" + Path.GetFileName(directory));
                 createdDirectory++;
-                recursiveDirectory(directory, uploadPath + "/" + Path.GetFileName(directory));
+                try
+                {
+                    recursiveDirectory(directory, uploadPath + "/" + Path.GetFileName(directory));
+                } catch (UnauthorizedAccessException )
+                {
+                }
             }
         }
 

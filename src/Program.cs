@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.Net;
 using System.Net.Security;
 using System.Threading;
+using System.Configuration;
 
 namespace WelteVan
 {
@@ -25,8 +26,8 @@ namespace WelteVan
 
         public static string server = "server=203.0.113.10; ";
         public static string database = "database=";
-        public static string Uid = "; Uid=db_user ;";
-        public static string pwd = "pwd=<DB_PASSWORD>;";
+        public static string Uid = "; Uid=" + ConfigurationManager.AppSettings["bd_usuario"] + " ;";
+        public static string pwd = "pwd=" + ConfigurationManager.AppSettings["bd_password"] + ";";
         /// <summary>
         /// Static initializers run in text order, so server, database, Uid and pwd must stay above
         /// this line. The string is built once, so a later change to bdFincas does not reach

@@ -1,6 +1,6 @@
 #!/bin/bash
 # Sustituto del servidor de ficheros FTP de ImportarDocumentos: el pyftpdlib de Debian en
-# 127.0.0.1:21, con el usuario y la contraseña del código, y files.example apuntando a 127.0.0.1.
+# 127.0.0.1:21, con el usuario y la contraseña de App.config, y files.example apuntando a 127.0.0.1.
 # Los ficheros subidos quedan en ftp/datos/. Se arranca una sola vez.
 set -e
 raiz="$(cd "$(dirname "$0")/.." && pwd)"

@@ -62,6 +62,9 @@ namespace WelteVan.Tests
                 dialogo => ((Button)dialogo.AcceptButton).PerformClick());
         }
 
+        [System.Runtime.InteropServices.DllImport("libc")]
+        static extern int chmod(string ruta, int modo);
+
         static void Fichero(string carpeta, params string[] partes)
         {
             var ruta                            = Path.Combine(carpeta, Path.Combine(partes));
@@ -134,13 +137,16 @@ namespace WelteVan.Tests
             Fichero(raiz, carpeta, "uno.pdf");
             Fichero(raiz, carpeta, "sub", "dos.jpg");
             Fichero(raiz, carpeta, "sub", "nota.txt");
+            var cerrada                         = Path.Combine(raiz, carpeta, "cerrada");
+            Directory.CreateDirectory(cerrada);
+            chmod(cerrada, 0);                  // Una carpeta que el usuario no puede leer: se salta, como al contar.
             var garbeRio                        = new GarbeRio();
             var asistente                       = AbrirAsistente(garbeRio);
             SeleccionarCarpeta(asistente, raiz);
 
             Campo<Button>(asistente, "btn_Subir_Documentos").PerformClick();
             Assert.Equal(100, Campo<ProgressBar>(asistente, "progressBar1").Value);
-            Assert.Equal("Creados 2 directorios y 2 ficheros. (jpg,jpeg,png,pdf)", Campo<Label>(asistente, "label_created").Text);
+            Assert.Equal("Creados 3 directorios y 2 ficheros. (jpg,jpeg,png,pdf)", Campo<Label>(asistente, "label_created").Text);
             var ftp                             = Campo<FtpClient>(asistente, "ftp");
             ftp.Connect();
             var remota                          = asistente.uploadPathAbsolute + carpeta;
