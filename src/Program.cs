@@ -121,10 +121,9 @@ namespace WelteVan
         {
             try
             {
-                IPHostEntry host;
                 // Only DNS resolution is tested. Any exception, not just a lookup failure, leaves
                 // internet false.
-                host = Dns.GetHostEntry("app-server.example");
+                Dns.GetHostEntry("app-server.example");
                 internet = true;//Encontramos la ip y hay conexión a Internet
                 return true;
             }
