@@ -1,4 +1,3 @@
-using WelteVan;
 using System;
 using System.Linq;
 using System.Net;
