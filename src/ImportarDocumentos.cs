@@ -64,8 +64,6 @@ namespace WelteVan
             createdDirectory                    = 0;
             createdFiles                        = 0;
             progressBar1.Value                  = 0;
-            String Path                         = windowsPathHome;
-            String uploadPath                   = "";
 
             ftp.ConnectTimeout = 60000;
             ftp.ReadTimeout = 60000;
@@ -74,7 +72,7 @@ namespace WelteVan
             try
             {
                 ftp.CreateDirectory(uploadPathAbsolute);
-                recursiveDirectory(Path, uploadPath);
+                recursiveDirectory(windowsPathHome, "");
             }
             finally
             {
